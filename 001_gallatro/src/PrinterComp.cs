@@ -79,10 +79,12 @@ namespace gallatro
             picLogo2.Image = null;
             picImage.UseWaitCursor = true;
             picImage2.UseWaitCursor = true;
+            // Index points at the right-hand slot, which stays empty and unclickable with exactly
+            // one printer.
+            Index = 1;
+            picLogo2.Enabled = printers.Count > 1;
             for (int i = 0; i < 2 && i < printers.Count; i++)
             {
-                // Ends as the last painted index: 1 with two or more printers, 0 with exactly one.
-                Index = i;
                 if (printers[i].ImageFile != null)
                 {
                     if (i % 2 == 0)

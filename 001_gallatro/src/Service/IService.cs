@@ -12,7 +12,7 @@ public interface IService
     /// </summary>
     static IService()
     {
-        BASE_URL = "https://api.printhub.example/";
+        BASE_URL = Environment.GetEnvironmentVariable("GALLATRO_BASE_URL") ?? "https://api.printhub.example/";
         RestClient = new HttpClient();
     }
 }

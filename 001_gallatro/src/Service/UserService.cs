@@ -1,6 +1,7 @@
 using gallatro.Models;
 using Newtonsoft.Json.Linq;
 using System.Net.Http.Headers;
+using static gallatro.Service.IService;
 
 namespace gallatro.Service
 {

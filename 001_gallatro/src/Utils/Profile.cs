@@ -6,6 +6,7 @@ using gallatro.Models;
 using gallatro.Utils;
 using Newtonsoft.Json;
 using System.IO;
+using File = System.IO.File;
 
 namespace gallatro.Utils
 {

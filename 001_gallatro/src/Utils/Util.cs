@@ -1,4 +1,4 @@
-using Microsoft.WindowsAPICodePack.Shell;
+using File = System.IO.File;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using gallatro.Models;

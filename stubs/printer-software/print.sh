@@ -1,0 +1,4 @@
+#!/bin/sh
+# Stand-in for a printer's own software, which a printer's CommandWin starts with the names of the
+# checked files: it records the arguments of each run, one run a line, in $PRINTER_SOFTWARE_LOG.
+echo "$*" >> "${PRINTER_SOFTWARE_LOG:-/tmp/printer-software.log}"
