@@ -11,7 +11,7 @@ dotnet build stubs/printhub -nologo -v q
 port=$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
 dotnet stubs/printhub/bin/Debug/net10.0/printhub.dll --urls "http://127.0.0.1:$port" >/dev/null & stub=$!
 trap 'kill $stub' EXIT
-until (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; do sleep 0.2; done
+until (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; do kill -0 $stub; sleep 0.2; done
 export GALLATRO_BASE_URL="http://127.0.0.1:$port/" MONO_IOMAP=all
 if [ "$1" = start ]; then
     dotnet build 001_gallatro/src -nologo -v q

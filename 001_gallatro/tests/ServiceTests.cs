@@ -72,6 +72,7 @@ namespace gallatro.tests
             }
             Assert.Equal(3, pages);
             Assert.Equal(new[] { "pa1", "pa2", "pa3", "pa4", "pa5" }, patients.Select(p => p.PatientId));
+            Assert.Empty(await ExportService.GetPatientsAsync(user.IdToken, "pa2"));
         }
 
         [Fact]
