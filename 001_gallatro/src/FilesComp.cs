@@ -6,6 +6,7 @@ namespace gallatro
     public partial class FilesComp : UserControl
     {
         private Patient patient;
+        private PrinterComp printerComp;
 
         public FilesComp()
         {
@@ -48,7 +49,9 @@ namespace gallatro
                 MessageBox.Show(ex.Message);
                 return;
             }
-            PrinterComp printerComp = new PrinterComp(this);
+            // The screen of the last Print has hidden itself; it makes way for the new one.
+            printerComp?.Dispose();
+            printerComp = new PrinterComp(this);
             printerComp.Dock = DockStyle.Fill;
             Parent.Controls.Add(printerComp);
             printerComp.BringToFront();

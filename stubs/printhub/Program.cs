@@ -9,7 +9,8 @@ using System.Text.Json.Nodes;
 var app = WebApplication.CreateBuilder(args).Build();
 var dataFile = Path.GetFullPath(app.Configuration["data"] ?? "stubs/printhub/data.json");
 var data = JsonNode.Parse(File.ReadAllText(dataFile))!;
-var filesFolder = Path.Combine(Path.GetDirectoryName(dataFile)!, "files");
+var dataFolder = Path.GetDirectoryName(dataFile)!;
+var filesFolder = Path.Combine(dataFolder, "files");
 const int PageSize = 2;
 var idTokens = new ConcurrentDictionary<string, string>();      // id token -> user id
 var refreshTokens = new ConcurrentDictionary<string, string>(); // refresh token -> its id token
@@ -79,7 +80,7 @@ Authorized("/printer-service/printer/all", (request, userId) =>
         printer["ImageFile"] = Address(request, (string)p["ImageFile"]!);
         printer["LogoFile"] = Address(request, (string)p["LogoFile"]!);
         // A CommandWin that names a program beside the data file is given as its full path here.
-        var command = Path.Combine(Path.GetDirectoryName(dataFile)!, (string)p["CommandWin"]!);
+        var command = Path.Combine(dataFolder, (string)p["CommandWin"]!);
         if (File.Exists(command))
             printer["CommandWin"] = Path.GetFullPath(command);
         return printer;
