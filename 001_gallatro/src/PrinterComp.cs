@@ -198,7 +198,7 @@ namespace gallatro
             {
                 if (files[i].Checked && files[i].Name != "")
                 {
-                    args += " " + files[i].Name;
+                    args += " \"" + files[i].Name + "\"";
                 }
             }
 
@@ -222,7 +222,7 @@ namespace gallatro
             {
                 if (files[i].Checked && files[i].Name != "")
                 {
-                    args += " " + files[i].Name;
+                    args += " \"" + files[i].Name + "\"";
                 }
             }
 
@@ -233,6 +233,7 @@ namespace gallatro
 
             this.UseWaitCursor = false;
             Parent.UseWaitCursor = false;
+            btnPrint.Enabled = true;
         }
 
         /// <summary>
@@ -274,8 +275,9 @@ namespace gallatro
                     }
                     catch (Exception ex)
                     {
-                        // A failure here is only logged. The user is not prompted again.
+                        // A failure here is shown, and the user is not prompted again.
                         Console.WriteLine(ex);
+                        MessageBox.Show(ex.Message, "Error Connecting to Printer!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -352,6 +354,11 @@ namespace gallatro
             picImage.UseWaitCursor = true;
             this.UseWaitCursor = true;
             Parent.UseWaitCursor = true;
+
+            picImage.Image = null;
+            picLogo.Image = null;
+            picImage2.Image = null;
+            picLogo2.Image = null;
 
             // The right slot is filled from the current left printer before Index moves.
             if (printers[Index - 1].ImageFile != null)
@@ -434,9 +441,9 @@ namespace gallatro
         }
 
         /// <summary>
-        /// Joins the names of checked files, each preceded by a space. Unchecked files and empty
-        /// names are skipped. For example, checked "a.stl" and "b.stl" give " a.stl b.stl", and no
-        /// checked files give "".
+        /// Joins the names of checked files, each quoted and preceded by a space, so a name with
+        /// spaces stays one argument. Unchecked files and empty names are skipped. For example,
+        /// checked "a.stl" and "b.stl" give ' "a.stl" "b.stl"', and no checked files give "".
         /// </summary>
         private string GetArgs()
         {
@@ -446,7 +453,7 @@ namespace gallatro
             {
                 if (files[i].Checked && files[i].Name != "")
                 {
-                    args += " " + files[i].Name;
+                    args += " \"" + files[i].Name + "\"";
                 }
             }
             return args;

@@ -31,7 +31,7 @@ namespace gallatro
             try
             {
                 UserRepo.Instance.Set(user);
-                Profile.Instance.SaveLocal(user, password);
+                await Profile.Instance.SaveLocal(user, password);
                 await UserService.GetUser(user.IdToken, user);
                 // GetFullPath keeps the local paths in the system's own form, which Bitmap needs.
                 foreach (Printer printer in await PrinterService.GetPrintersAsync(user.IdToken, null, user))

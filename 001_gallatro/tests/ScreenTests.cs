@@ -143,9 +143,11 @@ namespace gallatro.tests
             {
                 SignIn(form);
                 PrinterComp screen = OpenPrinters(form);
+                // A name with a space stays one argument.
+                FileRepo.Instance.GetAll()[0].Name = "pa1 upper.stl";
                 Click(Find<PictureBox>(screen, "picLogo"));
                 Until(() => System.IO.File.ReadAllText(log).EndsWith("\n"));
-                Assert.Equal("pa1-upper.stl pa1-lower.stl\n", System.IO.File.ReadAllText(log));
+                Assert.Equal("[pa1 upper.stl][pa1-lower.stl]\n", System.IO.File.ReadAllText(log));
                 // With a single printer, that printer stands in the left slot and its logo sends.
                 Click(Find<PictureBox>(screen, "picExit"));
                 PrinterRepo.Instance.GetAll().RemoveRange(1, 2);
@@ -162,6 +164,15 @@ namespace gallatro.tests
         {
             ScreenTests.DeleteProfile();
             Assert.Null(await Profile.Instance.GetLocal());
+        }
+
+        [Fact]
+        public async Task ASavedSignInKeepsLettersOutsideAscii()
+        {
+            await Profile.Instance.SaveLocal(new User { Email = "joão@example.com", Id = "u9" }, "senha-ção");
+            User user = await Profile.Instance.GetLocal();
+            Assert.Equal("joão@example.com", user.Email);
+            Assert.Equal("senha-ção", user.Password);
         }
     }
 }

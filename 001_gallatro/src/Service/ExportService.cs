@@ -17,7 +17,7 @@ namespace gallatro.Service
                 // through IService.RestClient send it until it is replaced.
                 http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", access_key);
 
-                HttpResponseMessage response = await http.GetAsync(last_key != null ? (IService.BASE_URL + "export-service/exports?last_key=" + last_key) : (IService.BASE_URL + "export-service/exports"));
+                HttpResponseMessage response = await http.GetAsync(last_key != null ? (IService.BASE_URL + "export-service/exports?last_key=" + Uri.EscapeDataString(last_key)) : (IService.BASE_URL + "export-service/exports"));
 
                 response.EnsureSuccessStatusCode();
 

@@ -41,7 +41,7 @@ namespace gallatro.Utils
                 {
                     return null;
                 }
-                string lines = await File.ReadAllTextAsync(folder + file_name, Encoding.ASCII);
+                string lines = await File.ReadAllTextAsync(folder + file_name, Encoding.UTF8);
                 if (lines != null && lines.Trim() != "")
                 {
                     dynamic data = JsonConvert.DeserializeObject(lines);
@@ -59,14 +59,14 @@ namespace gallatro.Utils
             }
             return user;
         }
-        internal async void SaveLocal(User user, string text)
+        internal async Task SaveLocal(User user, string text)
         {
             if (!Directory.Exists(folder))
             {
                 Directory.CreateDirectory(folder);
             }
             var data = new { username = user.Email, password = text, id = user.Id };
-            await File.WriteAllBytesAsync(folder + file_name, Encoding.ASCII.GetBytes(JsonConvert.SerializeObject(data)));
+            await File.WriteAllBytesAsync(folder + file_name, Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(data)));
         }
     }
 

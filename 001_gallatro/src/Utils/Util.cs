@@ -39,7 +39,7 @@ namespace gallatro.Utils
             {
                 throw new UnauthorizedAccessException("The file location lies outside the data folder.");
             }
-            HttpClient httpClient = new HttpClient();
+            using HttpClient httpClient = new HttpClient();
             httpClient.Timeout = TimeSpan.FromSeconds(500);
             if (!Directory.Exists(folder))
             {
@@ -52,11 +52,10 @@ namespace gallatro.Utils
                 {
                     System.Drawing.Image picture;
                     using (var memstr = new MemoryStream(fileBytes))
-                    {
-                        picture = GetOpeaquedImage((Bitmap)(System.Drawing.Image.FromStream(memstr)));
-                    }
                     using (var ms = new MemoryStream())
                     {
+                        // GDI+ needs an image's stream open while the image is used, so it is saved in here.
+                        picture = GetOpeaquedImage((Bitmap)(System.Drawing.Image.FromStream(memstr)));
                         picture.Save(ms, picture.RawFormat);
                         fileBytes = ms.ToArray();
                     }
@@ -101,6 +100,8 @@ namespace gallatro.Utils
             if (path != null && File.Exists(path))
             {
                 image = new Bitmap(path);
+                if (opaque)
+                    image = GetOpeaquedImage((Bitmap)image);
             }
             return image;
         }
