@@ -28,7 +28,7 @@ namespace gallatro.Utils
                 }
             }
         }
-        public async Task<string> SaveFile(string url, string patient_id, string path, bool opaque = false, bool download = false)
+        public async Task<string> SaveFile(string url, string patient_id, string path, bool faded = false, bool download = false)
         {
             var uri = new Uri(url);
             var filename = Path.GetFileName(uri.AbsolutePath);
@@ -48,14 +48,14 @@ namespace gallatro.Utils
             if (!File.Exists(folder + filename) || download)
             {
                 var fileBytes = await httpClient.GetByteArrayAsync(uri);
-                if (opaque && fileBytes != null)
+                if (faded && fileBytes != null)
                 {
                     System.Drawing.Image picture;
                     using (var memstr = new MemoryStream(fileBytes))
                     using (var ms = new MemoryStream())
                     {
                         // GDI+ needs an image's stream open while the image is used, so it is saved in here.
-                        picture = GetOpeaquedImage((Bitmap)(System.Drawing.Image.FromStream(memstr)));
+                        picture = GetFadedImage((Bitmap)(System.Drawing.Image.FromStream(memstr)));
                         picture.Save(ms, picture.RawFormat);
                         fileBytes = ms.ToArray();
                     }
@@ -78,7 +78,7 @@ namespace gallatro.Utils
                 }
             }
         }
-        public System.Drawing.Image GetImageFromUrl(string url, bool opaque = false)
+        public System.Drawing.Image GetImageFromUrl(string url, bool faded = false)
         {
             System.Drawing.Image image;
             HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
@@ -89,36 +89,36 @@ namespace gallatro.Utils
                     image = System.Drawing.Image.FromStream(stream);
                 }
             }
-            if (opaque) {
-                image = GetOpeaquedImage((Bitmap)image);
+            if (faded) {
+                image = GetFadedImage((Bitmap)image);
             }
             return image;
         }
-        public System.Drawing.Image GetImageFromFile(string path, bool opaque = false)
+        public System.Drawing.Image GetImageFromFile(string path, bool faded = false)
         {
             System.Drawing.Image image = null;
             if (path != null && File.Exists(path))
             {
                 image = new Bitmap(path);
-                if (opaque)
-                    image = GetOpeaquedImage((Bitmap)image);
+                if (faded)
+                    image = GetFadedImage((Bitmap)image);
             }
             return image;
         }
-        public System.Drawing.Bitmap GetOpeaquedImage(Bitmap pic)
+        public System.Drawing.Bitmap GetFadedImage(Bitmap pic)
         {
-            for (int y = 0; y < pic.Width; y++)
+            for (int x = 0; x < pic.Width; x++)
             {
-                for (int x = 0; x < pic.Height; x++)
+                for (int y = 0; y < pic.Height; y++)
                 {
                     //get the pixel from the original image
-                    Color originalPixel = pic.GetPixel(y, x);
+                    Color originalPixel = pic.GetPixel(x, y);
 
                     //create the semi-transparent version of the pixel
-                    Color opeaquePixel = Color.FromArgb(90, originalPixel);
+                    Color fadedPixel = Color.FromArgb(90, originalPixel);
 
                     //set the semi-transparent version of the pixel in the image
-                    pic.SetPixel(y, x, opeaquePixel);
+                    pic.SetPixel(x, y, fadedPixel);
                 }
             }
             return pic;
