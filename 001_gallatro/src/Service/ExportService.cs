@@ -39,15 +39,15 @@ namespace gallatro.Service
                     // Duplicates are collected first and removed after the loop, because removing
                     // inside an index loop would skip the element that shifts into the removed
                     // slot.
-                    List<Patient> patientsToRomove = new List<Patient>();
+                    List<Patient> patientsToRemove = new List<Patient>();
 
                     for (int i = 0; i < patients.Count; i++)
                     {
                         // check whether patient is already exist
-                        Patient? _pat = PatientRepo.Instance.Get(patients[i].PatientId);
+                        Patient? cachedPatient = PatientRepo.Instance.Get(patients[i].PatientId);
                         // Patients are matched on PatientId, so a patient already cached is
                         // neither re-added nor returned again.
-                        if (_pat == null)
+                        if (cachedPatient == null)
                         {
                             // if not exist, put to repo
                             PatientRepo.Instance.Add(patients[i]);
@@ -55,14 +55,14 @@ namespace gallatro.Service
                         else
                         {
                             // if exist, remove patient from the list
-                            patientsToRomove.Add(patients[i]);
+                            patientsToRemove.Add(patients[i]);
                         }
                     }
 
                     // if exist remove patient from the list
-                    for (int i = 0; i < patientsToRomove.Count; i++)
+                    for (int i = 0; i < patientsToRemove.Count; i++)
                     {
-                        patients.Remove(patientsToRomove[i]);
+                        patients.Remove(patientsToRemove[i]);
                     }
                     
                     // Cache last key

@@ -11,12 +11,12 @@ public class PrinterService : IService
     {
         try
         {
-            string[] PrintersWin;
+            string[] printersWin;
             // A null user or an empty PrintersWin leaves every printer unmarked.
             if (user != null && user.PrintersWin != null && user.PrintersWin.Length > 0)
-                PrintersWin = user.PrintersWin;
+                printersWin = user.PrintersWin;
             else
-                PrintersWin = new string[0];
+                printersWin = new string[0];
             HttpClient http = IService.RestClient;
             // The key is set on the shared client, so later requests through it carry it too.
             http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", access_key);
@@ -31,13 +31,13 @@ public class PrinterService : IService
                 // Two passes put printers whose Id is in the user's PrintersWin into PrinterRepo
                 // first, marked enabled, then the rest, so enabled printers come first.
                 for (int i = 0; i < printers.Count; i++)
-                    if (PrintersWin.Contains(printers[i].Id))
+                    if (printersWin.Contains(printers[i].Id))
                     {
                         printers[i].IsEnabled = true;
                         PrinterRepo.Instance.Add(printers[i]);
                     }
                 for (int i = 0; i < printers.Count; i++)
-                    if (!PrintersWin.Contains(printers[i].Id))
+                    if (!printersWin.Contains(printers[i].Id))
                     {
                         PrinterRepo.Instance.Add(printers[i]);
                     }
