@@ -131,7 +131,7 @@ namespace gallatro.Service
                     Console.WriteLine(data?.data.result);
                     // If PrintersWin is missing, the error is caught below and PrintersWin keeps
                     // its previous value.
-                    user.PrintersWin = ((string[]) (data?.data.result.PrintersWin).ToObject<string[]>());
+                    user.PrintersWin = (data?.data.result.PrintersWin).ToObject<string[]>();
                 }
                 else
                 {

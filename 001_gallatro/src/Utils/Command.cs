@@ -20,9 +20,7 @@ namespace gallatro.Utils
         }
         public void SendToPrint(string file_name, string args)
         {
-            ProcessStartInfo startInfo = new ProcessStartInfo();
-            startInfo.FileName = file_name;
-            System.Diagnostics.Process.Start(file_name, args);
+            Process.Start(file_name, args);
         }
     }
 }
