@@ -21,7 +21,7 @@ namespace quaranix
             model.Content = Display3d(path);
             viewPort.Children.Add(model);
         }
-        Model3D Display3d(string model)
+        Model3D Display3d(string path)
         {
             Model3D device3D = null;
             try
@@ -30,7 +30,7 @@ namespace quaranix
                 // Set before loading so left-button rotation applies even when the load fails.
                 viewPort.RotateGesture = new MouseGesture(MouseAction.LeftClick);
                 ModelImporter import = new ModelImporter();
-                device3D = import.Load(model);
+                device3D = import.Load(path);
 
             }
             catch (Exception e)

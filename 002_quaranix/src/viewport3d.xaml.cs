@@ -25,7 +25,7 @@ namespace quaranix
             viewPort.Children.Add(model);
         }
 
-        Model3D Display3d(string model)
+        Model3D Display3d(string path)
         {
             Model3D device3D = null;
             try
@@ -36,7 +36,7 @@ namespace quaranix
                 ModelImporter import = new ModelImporter();
                 //Load the 3D model file 
                 import.DefaultMaterial = MaterialHelper.CreateMaterial(Colors.LightGray);
-                device3D = import.Load(model);
+                device3D = import.Load(path);
 
             }
             catch (Exception e)
